@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MyObjects : MonoBehaviour
+{
+    public GameObject[] objects;
+}

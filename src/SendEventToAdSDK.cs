@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class SendEventToAdSDK : MonoBehaviour
+{
+
+    public string GetPackageNaneFromURL(string URL)
+    {
+        if (URL.Length > 0)
+        {
+            int start_index = URL.IndexOf("id=") + 3;
+
+            if (start_index < URL.Length)
+            {
+                string[] packageName = URL.Substring(start_index).Split('&');
+
+                return packageName[0];
+            }
+        }
+
+        return string.Empty;
+    }
+}
