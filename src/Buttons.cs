@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Buttons : MonoBehaviour
+{
+    public static bool stop;
+    public Sprite up;
+    public Sprite down;
+}

@@ -1,0 +1,4 @@
+public enum Language
+{
+    English, Russian, Spanish, French
+}
