@@ -9,7 +9,7 @@ public class LanguageManager : MonoBehaviour
     public bool ui;
     public bool changeOnEnable;
 
-    private void Start()
+    private void Awake()
     {
         if (ui)
             meshUI = GetComponent<Text>();
