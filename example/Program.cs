@@ -15,52 +15,45 @@ static GameObject Inactive()
 SceneManager.LoadScene("Splash");
 new GameObject().AddComponent<MyAppodeal>()._key = "example-key";
 Engine.Step();
-Console.WriteLine($"Splash: scene {SceneManager.GetActiveScene().name}, banner shown {Appodeal.bannerShown}");
+Console.WriteLine($"Splash: now in {SceneManager.GetActiveScene().name}, banner shown {Appodeal.bannerShown}");
 
 SceneManager.LoadScene("Game");
-var board = Inactive();
-var score = board.AddComponent<Score>();
+var score = Inactive().AddComponent<Score>();
 score.topTextMesh = new GameObject().AddComponent<TextMesh>();
 score.botTextMesh = new GameObject().AddComponent<TextMesh>();
-board.SetActive(true);
+score.gameObject.SetActive(true);
 Score.top = 2;
 Score.bot = 1;
 Console.WriteLine($"Score board: {score.topTextMesh.text} - {score.botTextMesh.text}");
 
-var club = new GameObject();
-club.transform.position = new Vector3(1, 1, 0);
-MagnetPower.Club = club;
-var puck = new GameObject();
-puck.AddComponent<Rigidbody2D>();
-var puckReset = puck.AddComponent<PauseObjects>();
-puck.AddComponent<MagnetPower>();
-MagnetPower.enable = true;
-MagnetPower.bonusType = 1;
+MagnetPower.Club = new GameObject();
+MagnetPower.Club.transform.position = new Vector3(1, 1, 0);
+var puck = new GameObject().AddComponent<PauseObjects>();
+puck.gameObject.AddComponent<Rigidbody2D>();
+puck.gameObject.AddComponent<MagnetPower>();
+(MagnetPower.enable, MagnetPower.bonusType) = (true, 1);
 for (int i = 0; i < 25; i++)
     Engine.Step();
-Console.WriteLine($"Magnet on: puck pulled toward the club at {club.transform.position}, now at {puck.transform.position}");
+Console.WriteLine($"Magnet: puck pulled toward the club at (1, 1), now at {puck.transform.position}");
 
 var goal = Inactive();
 goal.AddComponent<Animation>().state.length = 0.5f;
 goal.AddComponent<GoalShow>().windowPause = Inactive();
-goal.AddComponent<TextMesh>();
+var goalText = goal.AddComponent<TextMesh>();
 goal.AddComponent<LanguageManager>().place = Places.Goal;
-Pause.pause = Buttons.stop = true;
 goal.SetActive(true);
 Engine.Step();
-Console.WriteLine($"Goal banner: \"{goal.GetComponent<TextMesh>().text}\" in {Settings.language}, shown {goal.activeSelf}");
+Console.WriteLine($"Goal banner: \"{goalText.text}\" ({Settings.language}), shown {goal.activeSelf}");
 for (int i = 0; i < 30; i++)
     Engine.Step();
-Console.WriteLine($"Goal banner after its animation: shown {goal.activeSelf}, pause {Pause.pause}");
+Console.WriteLine($"Goal banner after its animation: shown {goal.activeSelf}");
 
-var result = Inactive();
-result.AddComponent<Text>();
-result.AddComponent<ResultScore>();
-result.SetActive(true);
-Engine.Step();
-Console.WriteLine($"Result screen: {result.GetComponent<Text>().text}");
+var result = Inactive().AddComponent<Text>();
+result.gameObject.AddComponent<ResultScore>();
+result.gameObject.SetActive(true);
+Console.WriteLine($"Result screen: {result.text}");
 
 var restart = new GameObject().AddComponent<RestartOnDisable>();
-restart.puck = puckReset;
+restart.puck = puck;
 restart.gameObject.SetActive(false);
 Console.WriteLine($"Restart: puck at {puck.transform.position}, score {Score.top}-{Score.bot}");

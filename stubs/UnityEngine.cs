@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -12,13 +13,8 @@ public class Object
 {
     public static implicit operator bool(Object o) => o != null;
 
-    public static T FindObjectOfType<T>()
-    {
-        foreach (var g in GameObject.all)
-            if (g.activeSelf && g.GetComponent<T>() != null)
-                return g.GetComponent<T>();
-        return default;
-    }
+    public static T FindObjectOfType<T>() =>
+        GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
 }
 
 public class GameObject : Object
@@ -44,13 +40,7 @@ public class GameObject : Object
         return c;
     }
 
-    public T GetComponent<T>()
-    {
-        foreach (var c in components)
-            if (c is T t)
-                return t;
-        return default;
-    }
+    public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
     public void SetActive(bool value)
     {
@@ -110,10 +100,8 @@ public static class Engine
         Each(c =>
         {
             if (!c.started)
-            {
-                c.started = true;
                 c.Call("Start");
-            }
+            c.started = true;
         });
         Each(c => c.Call("FixedUpdate"));
         Each(c => (c as Rigidbody2D)?.Simulate());
@@ -157,7 +145,6 @@ public class TextMesh : Component
 public class Texture2D : Object
 {
     public int width, height;
-    public Texture2D(int width, int height) => (this.width, this.height) = (width, height);
 }
 
 public class Sprite : Object
