@@ -34,7 +34,7 @@ puck.gameObject.AddComponent<MagnetPower>();
 (MagnetPower.enable, MagnetPower.bonusType) = (true, 1);
 for (int i = 0; i < 25; i++)
     Engine.Step();
-Console.WriteLine($"Magnet: puck pulled toward the club at (1, 1), now at {puck.transform.position}");
+Console.WriteLine($"Magnet: puck pulled toward the club at {MagnetPower.Club.transform.position}, now at {puck.transform.position}");
 
 var goal = Inactive();
 goal.AddComponent<Animation>().state.length = 0.5f;
