@@ -197,8 +197,8 @@ public class JobTests
         var g = Inactive();
         g.AddComponent<SpriteRenderer>().sprite = new Sprite { texture = new Texture2D { width = 200, height = 100 } };
         var collider = withCollider ? g.AddComponent<CircleCollider2D>() : null;
-        var huev = g.AddComponent<Huev_script>();
-        (huev.width, huev.height) = (100, 50);
+        var scaler = g.AddComponent<SpriteScaler>();
+        (scaler.width, scaler.height) = (100, 50);
         g.SetActive(true);
         Assert.Equal((0.5f, 0.5f), (g.transform.localScale.x, g.transform.localScale.y));
         Assert.Equal(withCollider, collider?.radius == 1f);
@@ -207,7 +207,7 @@ public class JobTests
     [Fact]
     public void TextIsScaledAgainstItsParent()
     {
-        var text = new GameObject().AddComponent<Huev_script_for_Text>();
+        var text = new GameObject().AddComponent<TextScaler>();
         (text.standartLocalScaleX, text.standartLocalScaleY, text.parentLocalScaleX, text.parentLocalScaleY) = (2, 2, 4, 0.5f);
         Engine.Step();
         Assert.Equal((0.5f, 4f), (text.transform.localScale.x, text.transform.localScale.y));

@@ -1,9 +1,9 @@
 using UnityEngine;
 
-public class Huev_script : MonoBehaviour
+public class SpriteScaler : MonoBehaviour
 {
     private SpriteRenderer spriteRenderer;
-    private CircleCollider2D boxCollider;
+    private CircleCollider2D circleCollider;
     public float width;
     public float height;
     public float radiusForCircle;
@@ -35,10 +35,10 @@ public class Huev_script : MonoBehaviour
 
             transform.localScale = new Vector3(scaleX, scaleY, 1);
 
-            boxCollider = GetComponent<CircleCollider2D>();
-            if (boxCollider != null)
+            circleCollider = GetComponent<CircleCollider2D>();
+            if (circleCollider != null)
             {
-                boxCollider.radius = widthSprite / 100f / 2.0f;
+                circleCollider.radius = widthSprite / 100f / 2.0f;
             }
         }
     }

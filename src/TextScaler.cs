@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Huev_script_for_Text : MonoBehaviour {
+public class TextScaler : MonoBehaviour {
 
     public float parentLocalScaleX = 1;
     public float parentLocalScaleY = 1;
