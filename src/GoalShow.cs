@@ -19,7 +19,7 @@ public class GoalShow : MonoBehaviour
 
     private void Update()
     {
-        if (windowPause.gameObject.activeSelf)
+        if (windowPause.activeSelf)
         {
             foreach (AnimationState state in GetComponent<Animation>())
                 state.speed = 0;
@@ -30,7 +30,7 @@ public class GoalShow : MonoBehaviour
                 state.speed = 1;
         }
 
-        if (!windowPause.gameObject.activeSelf && !GetComponent<Animation>().isPlaying)
+        if (!windowPause.activeSelf && !GetComponent<Animation>().isPlaying)
         {
             isActive = false;
             gameObject.SetActive(false);

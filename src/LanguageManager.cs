@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class LanguageManager : MonoBehaviour
 {
     TextMesh mesh;
-    UnityEngine.UI.Text meshUI;
+    Text meshUI;
     public Places place;
     public bool ui;
     public bool changeOnEnable;

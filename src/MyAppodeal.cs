@@ -1,6 +1,5 @@
 using AppodealAds.Unity.Api;
 using AppodealAds.Unity.Common;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -25,7 +24,6 @@ public class MyAppodeal : MonoBehaviour, IInterstitialAdListener
         Appodeal.initialize(_key, AD_INTERSTITIAL | AD_BANNER);
         ShowADS("ShowBanner");
     }
-    static Dictionary<string, int> ae;
     public void ShowADS(string _type)
     {
         

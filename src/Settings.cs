@@ -22,7 +22,7 @@ public static class Settings
         get { return PlayerPrefs.GetInt("Vibration") ==1; }
         set
         {
-            PlayerPrefs.SetInt("Vibration",value==true?1:0);
+            PlayerPrefs.SetInt("Vibration",value?1:0);
         }
     }
 

@@ -23,7 +23,6 @@ public class GameObject : Object
     internal readonly List<Component> components = new List<Component>();
     public bool activeSelf { get; private set; } = true;
     public Transform transform { get; }
-    public GameObject gameObject => this;
 
     public GameObject()
     {
