@@ -29,12 +29,12 @@ public class MagnetPower : MonoBehaviour
 
                 case 1:
                     Vector3 center = Club.transform.position;
-                    Vector3 Magnetdir = transform.position - center; 
+                    Vector3 magnetDir = transform.position - center; 
 
                     if (Vector3.Distance(transform.position, center) < radius)
                     {
-                        float calc = 1 - (Magnetdir.magnitude / radius);
-                        GetComponent<Rigidbody2D>().AddForce((Magnetdir.normalized * calc * power * -1));
+                        float calc = 1 - (magnetDir.magnitude / radius);
+                        GetComponent<Rigidbody2D>().AddForce((magnetDir.normalized * calc * power * -1));
                     }
                     break;
             }

@@ -11,9 +11,9 @@ public class SendEventToAdSDK : MonoBehaviour
 
             if (start_index < URL.Length)
             {
-                string[] packageName = URL.Substring(start_index).Split('&');
+                string[] parts = URL.Substring(start_index).Split('&');
 
-                return packageName[0];
+                return parts[0];
             }
         }
 
